@@ -1,0 +1,21 @@
+using System.Collections.Generic;
+using System.ComponentModel.DataAnnotations;
+using System.Web.Mvc;
+using MongoDB.Bson;
+
+namespace DataMongo.Entities
+{
+    public class Industries
+    {
+        public MongoDB.Bson.ObjectId _id { get; set; }
+        public int IndustriesId { get; set; }
+        public string Title { get; set; }
+        public string Description { get; set; }
+        public bool IsActive { get; set; }
+        /// <summary>
+        /// NotMapped is written out in full here because Schema is not imported in this file.
+        /// </summary>
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped]
+        public List<SelectListItem> IndustriesList { get; set; }
+    }
+}

@@ -1,0 +1,17 @@
+using MongoDB.Bson;
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+
+namespace DataMongo.Entities
+{
+    /// <summary>
+    /// Lookup row for religion choices; IsActive marks entries offered on profiles.
+    /// </summary>
+    public class Religion
+    {
+        public ObjectId _id { get; set; }
+        public int ReligionId { get; set; }
+        public string Title { get; set; }
+        public bool IsActive { get; set; }
+    }
+}
