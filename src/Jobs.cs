@@ -231,18 +231,17 @@ namespace DataMongo.Entities
             set { id = value; }
         }
 
+        /// <summary>
+        /// The key under Entity Framework. The MongoDB driver ignores [Key] and identifies
+        /// documents by _id.
+        /// </summary>
+        [Key]
         public int MarkId
         {
             get { return markId; }
             set { markId = value; }
         }
 
-        /// <summary>
-        /// Entity Framework takes JobId, not MarkId, as this type's key, so under that mapping each
-        /// job can hold only one bookmark row. The MongoDB driver ignores [Key] and identifies
-        /// documents by _id.
-        /// </summary>
-        [Key]
         public int JobId
         {
             get { return jobId; }
@@ -269,17 +268,13 @@ namespace DataMongo.Entities
             set { id = value; }
         }
 
+        [Key]
         public int InterestId
         {
             get { return interestId; }
             set { interestId = value; }
         }
 
-        /// <summary>
-        /// As with JobBookMark, JobId rather than InterestId carries [Key], so Entity Framework
-        /// allows one interest row per job.
-        /// </summary>
-        [Key]
         public int JobId
         {
             get { return jobId; }
@@ -670,17 +665,13 @@ namespace DataMongo.Entities
             set { id = value; }
         }
 
+        [Key]
         public int MapId
         {
             get { return mapId; }
             set { mapId = value; }
         }
 
-        /// <summary>
-        /// ProjectId rather than MapId carries [Key], so under Entity Framework a project maps to a
-        /// single category row.
-        /// </summary>
-        [Key]
         public int ProjectId
         {
             get { return projectId; }
@@ -707,17 +698,13 @@ namespace DataMongo.Entities
             set { id = value; }
         }
 
+        [Key]
         public int LocId
         {
             get { return locId; }
             set { locId = value; }
         }
 
-        /// <summary>
-        /// ProjectId rather than LocId carries [Key], so Entity Framework allows one location row
-        /// per project.
-        /// </summary>
-        [Key]
         public int ProjectId
         {
             get { return projectId; }
@@ -744,17 +731,13 @@ namespace DataMongo.Entities
             set { id = value; }
         }
 
+        [Key]
         public int MarkId
         {
             get { return markId; }
             set { markId = value; }
         }
 
-        /// <summary>
-        /// ProjectId rather than MarkId carries [Key], so Entity Framework allows one bookmark row
-        /// per project.
-        /// </summary>
-        [Key]
         public int ProjectId
         {
             get { return projectId; }
@@ -785,17 +768,13 @@ namespace DataMongo.Entities
             set { id = value; }
         }
 
+        [Key]
         public int RepId
         {
             get { return repId; }
             set { repId = value; }
         }
 
-        /// <summary>
-        /// ProjectId rather than RepId carries [Key], so Entity Framework allows one reply per
-        /// project.
-        /// </summary>
-        [Key]
         public int ProjectId
         {
             get { return projectId; }

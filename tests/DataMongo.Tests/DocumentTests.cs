@@ -1,5 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.Data.Entity;
+using System.Data.Entity.Infrastructure;
+using System.Data.SqlClient;
 using System.Linq;
 using System.Web.Mvc;
 using DataMongo.Entities;
@@ -27,6 +30,22 @@ namespace DataMongo.Tests
             Assert.Equal(names, document.Names);
             var back = BsonSerializer.Deserialize(document, type);
             Assert.Equal(document, back.ToBsonDocument(type));
+        }
+
+        /// <summary>
+        /// Tracks two rows under the Entity Framework mapping; a key conflict throws.
+        /// </summary>
+        private static void TrackBoth<T>(T first, T second) where T : class
+        {
+            var builder = new DbModelBuilder();
+            builder.Entity<T>();
+            var model = builder.Build(new DbProviderInfo("System.Data.SqlClient", "2008")).Compile();
+            Database.SetInitializer<DbContext>(null);
+            using (var context = new DbContext(new SqlConnection(), model, true))
+            {
+                context.Set<T>().Attach(first);
+                context.Set<T>().Attach(second);
+            }
         }
 
         [Fact]
@@ -185,6 +204,8 @@ namespace DataMongo.Tests
 
             AssertStoredAndRead(new JobBookMark { MarkId = 1, JobId = 11, MarkedByUserId = 42 }, "_id", "MarkId", "JobId", "MarkedByUserId");
             AssertStoredAndRead(new JobMarkInterest { InterestId = 2, JobId = 11, InterestByUserId = 42 }, "_id", "InterestId", "JobId", "InterestByUserId");
+            TrackBoth(new JobBookMark { MarkId = 1, JobId = 11, MarkedByUserId = 42 }, new JobBookMark { MarkId = 2, JobId = 11, MarkedByUserId = 43 });
+            TrackBoth(new JobMarkInterest { InterestId = 1, JobId = 11, InterestByUserId = 42 }, new JobMarkInterest { InterestId = 2, JobId = 11, InterestByUserId = 43 });
             AssertStoredAndRead(new JobCategory { JobCategoryId = 2, Title = "Kitchen", isActive = true }, "_id", "JobCategoryId", "Title", "Description", "isActive", "JobCategoryList");
             AssertStoredAndRead(new JobFunction { JobFunctionId = 3, CategoryId = 2, Title = "Chef", isActive = true }, "_id", "JobFunctionId", "CategoryId", "Title", "Description", "isActive", "JobFunctionList");
             AssertStoredAndRead(new Industries { IndustriesId = 4, Title = "Food", IsActive = true, IndustriesList = new List<SelectListItem> { new SelectListItem { Text = "Food", Value = "4" } } }, "_id", "IndustriesId", "Title", "Description", "IsActive", "IndustriesList");
@@ -208,6 +229,11 @@ namespace DataMongo.Tests
             AssertStoredAndRead(new ProjectLocationMapping { LocId = 2, ProjectId = 3, LocationId = 5 }, "_id", "LocId", "ProjectId", "LocationId");
             AssertStoredAndRead(new ProjectBookMark { MarkId = 3, ProjectId = 3, MarkedByUserId = 42 }, "_id", "MarkId", "ProjectId", "MarkedByUserId");
             AssertStoredAndRead(new ProjectReplied { RepId = 4, ProjectId = 3, MessageByUserId = 43, ProjectMessage = "Keen" }, "_id", "RepId", "ProjectId", "MessageByUserId", "ProjectMessage");
+
+            TrackBoth(new ProjectCategoryMapping { MapId = 1, ProjectId = 3, CategoryId = 4 }, new ProjectCategoryMapping { MapId = 2, ProjectId = 3, CategoryId = 5 });
+            TrackBoth(new ProjectLocationMapping { LocId = 1, ProjectId = 3, LocationId = 5 }, new ProjectLocationMapping { LocId = 2, ProjectId = 3, LocationId = 6 });
+            TrackBoth(new ProjectBookMark { MarkId = 1, ProjectId = 3, MarkedByUserId = 42 }, new ProjectBookMark { MarkId = 2, ProjectId = 3, MarkedByUserId = 43 });
+            TrackBoth(new ProjectReplied { RepId = 1, ProjectId = 3, MessageByUserId = 42 }, new ProjectReplied { RepId = 2, ProjectId = 3, MessageByUserId = 43 });
         }
 
         [Fact]
