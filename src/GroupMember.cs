@@ -7,11 +7,11 @@ namespace DataMongo.Entities
     public class GroupMember
     {
         public MongoDB.Bson.ObjectId _id { get; set; }
-        public int GroupId { get; set; }
-        public int MemberID { get; set; }
         /// <summary>
         /// GroupId matches Group.GroupId, not the group's _id.
         /// </summary>
+        public int GroupId { get; set; }
+        public int MemberID { get; set; }
         public bool IsAdmin { get; set; }
         public DateTime JoinDate { get; set; }
     }
