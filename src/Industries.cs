@@ -13,7 +13,7 @@ namespace DataMongo.Entities
         public string Description { get; set; }
         public bool IsActive { get; set; }
         /// <summary>
-        /// NotMapped is written out in full here because Schema is not imported in this file.
+        /// Dropdown entries for web forms; NotMapped keeps them out of Entity Framework tables.
         /// </summary>
         [System.ComponentModel.DataAnnotations.Schema.NotMapped]
         public List<SelectListItem> IndustriesList { get; set; }

@@ -289,7 +289,7 @@ namespace DataMongo.Entities
     }
 
     /// <summary>
-    /// No _id, so this is an MVC view model that combines login input with contact details, not a
+    /// MVC view model that combines login input with contact details. It has no _id and is not a
     /// stored document.
     /// </summary>
     public class LoginViewModel
